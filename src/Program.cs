@@ -78,7 +78,7 @@ namespace NFWCHk
         
         static void CheckConfiguration()
         {
-            System.Configuration.AppSettingsReader reader = new System.Configuration.AppSettingsReader();            
+            System.Collections.Specialized.NameValueCollection appSettings = System.Configuration.ConfigurationManager.AppSettings;
             System.Console.WriteLine(".Net Framework 2.0 System.Configuration is well.");
         }
 
@@ -96,6 +96,7 @@ namespace NFWCHk
 
         static void CheckAccessibility()
         {
+            System.Type accessibleType = typeof(Accessibility.IAccessible);
             System.Console.WriteLine(".Net Framework 2.0 Accessibility is well.");
         }
         

@@ -53,7 +53,7 @@ namespace NFWCHk
         static void CheckDrawing()
         {
             // A small bitmap is enough to load System.Drawing and start GDI+.
-            System.Drawing.Bitmap mapImage = new System.Drawing.Bitmap(10,10);
+            System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(10,10);
             System.Console.WriteLine(".Net Framework 2.0 System.Drawing is well.");
         }
 
@@ -72,7 +72,7 @@ namespace NFWCHk
         static void CheckManagement()
         {
             // With no path given, this only loads the assembly and does not connect to WMI.
-            System.Management.ManagementObject obj = new System.Management.ManagementObject();
+            System.Management.ManagementObject managementObject = new System.Management.ManagementObject();
             System.Console.WriteLine(".Net Framework 2.0 System.Management is well.");
         }
         
@@ -84,7 +84,7 @@ namespace NFWCHk
 
         static void CheckTransactions()
         {
-            System.Transactions.TransactionScope trans = new System.Transactions.TransactionScope();
+            System.Transactions.TransactionScope transactionScope = new System.Transactions.TransactionScope();
             System.Console.WriteLine(".Net Framework 2.0 System.Transactions is well.");
         }
 
@@ -116,7 +116,7 @@ namespace NFWCHk
 
         static void CheckSerializationFormattersSoap()
         {
-            System.Runtime.Serialization.Formatters.Soap.SoapFormatter sf = new System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
+            System.Runtime.Serialization.Formatters.Soap.SoapFormatter soapFormatter = new System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
             System.Console.WriteLine(".Net Framework 2.0 System.Runtime.Serialization.Formatters.Soap is well.");
         }
     }
